@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class GraphicUtils
+{
+	/// <summary>
+	/// True only when SystemInfo.graphicsDeviceVersion begins with "Direct".
+	/// </summary>
+	public static bool IsDirect3D
+	{
+		get
+		{
+			bool	reporteDirect3DStatus = true;
+			
+				
+			return SystemInfo.graphicsDeviceVersion.StartsWith("Direct") == reporteDirect3DStatus ;
+			
+		}
+	
+	}
+}

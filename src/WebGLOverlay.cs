@@ -1,0 +1,31 @@
+using CoreEngine;
+using UnityEngine;
+
+public class WebGLOverlay : PersistentSceneSingleton<WebGLOverlay>
+{
+	[SerializeField]
+	private Canvas mCanvas;
+
+	public void Start()
+	{
+		// The object destroys itself on its first Start. Activate and Desactivate act only while
+		// an instance is registered.
+		Destroy(base.gameObject);
+	}
+
+	public static void Activate()
+	{
+		if (SceneSingleton<WebGLOverlay>.HasInstance)
+		{
+			SceneSingleton<WebGLOverlay>.Instance.mCanvas.enabled = true;
+		}
+	}
+
+	public static void Desactivate()
+	{
+		if (SceneSingleton<WebGLOverlay>.HasInstance)
+		{
+			SceneSingleton<WebGLOverlay>.Instance.mCanvas.enabled = false;
+		}
+	}
+}
