@@ -32,21 +32,20 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Runs at once, not at the end of the frame: each destroyed component gets OnDisable, if it
-		/// was enabled, then OnDestroy.
+		/// Takes a GameObject, the only kind the scripts destroy, and runs at once, not at the end of
+		/// the frame: each of its components gets OnDisable, if it was enabled, then OnDestroy.
 		/// </summary>
 		public static void Destroy(Object obj)
 		{
-			var gameObject = obj as GameObject;
-			var components = gameObject != null ? gameObject.mComponents.ToArray() : new[] { (Component)obj };
-			foreach (var component in components)
+			var gameObject = (GameObject)obj;
+			foreach (var component in gameObject.mComponents.ToArray())
 			{
 				if (component.IsEnabled)
 				{
 					component.Send("OnDisable");
 				}
 				component.Send("OnDestroy");
-				component.gameObject.mComponents.Remove(component);
+				gameObject.mComponents.Remove(component);
 			}
 		}
 
