@@ -52,15 +52,15 @@ public class TextAnimatorUtils
 
 	/// <summary>
 	/// Walks the pieces after an opening tag, counting nested opens and closes, and returns the
-	/// first closing tag at depth 0, for example "&lt;/b&gt;". It runs past the array if no closing
+	/// first closing tag at depth 0, for example "&lt;/b&gt;", or an empty string if no closing
 	/// tag follows.
 	/// </summary>
 	private string SeekNextTagClosing(int indexCurrentString, string[] subStrings)
 	{
 		int num = 0;
-		while (indexCurrentString < subStrings.Length && (num != 0 || subStrings[indexCurrentString][0] != '/'))
+		while (indexCurrentString < subStrings.Length && (num != 0 || !subStrings[indexCurrentString].StartsWith("/") || !subStrings[indexCurrentString].Contains(">")))
 		{
-			if (subStrings[indexCurrentString][0] == '/')
+			if (subStrings[indexCurrentString].StartsWith("/") && subStrings[indexCurrentString].Contains(">"))
 			{
 				num--;
 			}
@@ -74,7 +74,7 @@ public class TextAnimatorUtils
 				indexCurrentString++;
 			}
 		}
-		return GetWholeTagFromString(subStrings[indexCurrentString]);
+		return indexCurrentString < subStrings.Length ? GetWholeTagFromString(subStrings[indexCurrentString]) : string.Empty;
 	}
 
 	/// <summary>
@@ -122,7 +122,6 @@ public class TextAnimatorUtils
 		mLabel = label;
 		mCurrentPos = 0;
 		string currentText = string.Empty;
-		bool hasTag = false;
 		int charOnThisYield = 0;
 		int indexCurrentString = 0;
 		int stringPosition = 0;
@@ -144,11 +143,11 @@ public class TextAnimatorUtils
 					{
 						// This piece is the closing tag that was already written with its opening
 						// tag. Only the cursor moves past it, for example 4 characters for "</b>".
-						if (hasTag)
+						if (writtenString[0] == '/')
 						{
-							hasTag = false;
-							stringPosition += followingTag.Length - 1;
-							mCurrentPos += followingTag.Length;
+							string closingTag = GetWholeTagFromString(writtenString);
+							stringPosition += closingTag.Length - 1;
+							mCurrentPos += closingTag.Length;
 						}
 						else
 						{
@@ -156,13 +155,12 @@ public class TextAnimatorUtils
 							// Characters are then inserted between them, so the label is
 							// well-formed at every step.
 							string currentTag = GetWholeTagFromString(writtenString, stringPosition);
-							currentText += currentTag;
+							currentText = currentText.Insert(mCurrentPos, currentTag);
 							mCurrentPos += currentTag.Length;
 							stringPosition += currentTag.Length - 1;
 							followingTag = SeekNextTagClosing(indexCurrentString + 1, subStrings);
-							currentText += followingTag;
+							currentText = currentText.Insert(mCurrentPos, followingTag);
 							mLabel.text = currentText + "<color=#00000000>" + writtenString.Substring(stringPosition) + "</color>";
-							hasTag = true;
 						}
 					}
 					while (stringPosition < writtenString.Length)

@@ -61,6 +61,23 @@ public class SceneTests
 		Assert.Equal(11, TextAnimatorUtils.GetCharacterLengthWithtoutBalise(label.text));
 	}
 
+	[Theory]
+	[InlineData("<color=red><b>hot</b></color>")]
+	[InlineData("<b>bold </b>")]
+	[InlineData("<b>never closed")]
+	[InlineData("<b>see /help</b>")]
+	public void TagsAreTypedWholeWhateverSurroundsThem(string toWrite)
+	{
+		var label = new GameObject("Label").AddComponent<Text>();
+		var animator = new TextAnimatorUtils();
+		label.StartCoroutine(animator.AnimWriteText(label, toWrite));
+		for (var frame = 0; frame < 8; frame++)
+		{
+			MonoBehaviour.RunFrame();
+		}
+		Assert.Equal(toWrite + "<color=#00000000></color>", label.text);
+	}
+
 	[Fact]
 	public void CompleteFillShowsTheWholeTextAtTheNextWait()
 	{
