@@ -9,12 +9,7 @@ public class GraphicUtils
 	{
 		get
 		{
-			bool	reporteDirect3DStatus = true;
-			
-				
-			return SystemInfo.graphicsDeviceVersion.StartsWith("Direct") == reporteDirect3DStatus ;
-			
+			return SystemInfo.graphicsDeviceVersion.StartsWith("Direct");
 		}
-	
 	}
 }
