@@ -13,8 +13,7 @@ public static class PlatformConfig
 	}
 
 	/// <summary>
-	/// These bounds and the ratio constants below are repeated as literals in the getters. Editing
-	/// a constant alone changes no result.
+	/// Pixel-perfect screen bounds. The maximum, 1024x768, is the reference screen.
 	/// </summary>
 	public const int PixelPerfectMinW = 960;
 
@@ -59,7 +58,7 @@ public static class PlatformConfig
 		get
 		{
 			// Width over height. For example, 1136x640 gives 1.775.
-			return (float)Screen.width / (float)Screen.height;
+			return (float)Screen.width / Screen.height;
 		}
 	}
 
@@ -67,7 +66,7 @@ public static class PlatformConfig
 	{
 		get
 		{
-			return Screen.width >= 960 && Screen.width <= 1024 && Screen.height >= 640 && Screen.height <= 768;
+			return Screen.width >= PixelPerfectMinW && Screen.width <= PixelPerfectMaxW && Screen.height >= PixelPerfectMinH && Screen.height <= PixelPerfectMaxH;
 		}
 	}
 
@@ -76,7 +75,7 @@ public static class PlatformConfig
 		get
 		{
 			// Clamped to the range 1.25 to 1.6, so 1.775 becomes 1.6.
-			return Mathf.Clamp(RealRatio, 1.25f, 1.6f);
+			return Mathf.Clamp(RealRatio, RatioMin, RatioMax);
 		}
 	}
 
@@ -85,7 +84,7 @@ public static class PlatformConfig
 		get
 		{
 			// Divided by the 4:3 reference, so 4:3 gives 1 and 1.6 gives 1.2.
-			return Ratio / 1.33333337f;
+			return Ratio / ReferenceRatioMin;
 		}
 	}
 
@@ -95,7 +94,7 @@ public static class PlatformConfig
 		{
 			// Outside the pixel-perfect range, width scale never exceeds 1. For example, 1.2 gives
 			// 1 and 5:4 gives 0.9375. Inside the range it is width/1024, so 960 gives 0.9375.
-			return (!IsPixelPerfect) ? Mathf.Min(1f, RatioScale) : ((float)Screen.width / 1024f);
+			return (!IsPixelPerfect) ? Mathf.Min(1f, RatioScale) : ((float)Screen.width / PixelPerfectMaxW);
 		}
 	}
 
@@ -105,7 +104,7 @@ public static class PlatformConfig
 		{
 			// Wide screens shrink the height scale. RatioScale 1.2 gives 0.833, so ViewH becomes
 			// 640. Narrower screens keep 1.
-			return (!IsPixelPerfect) ? (1f / Mathf.Max(1f, RatioScale)) : ((float)Screen.height / 768f);
+			return (!IsPixelPerfect) ? (1f / Mathf.Max(1f, RatioScale)) : ((float)Screen.height / PixelPerfectMaxH);
 		}
 	}
 
@@ -113,7 +112,7 @@ public static class PlatformConfig
 	{
 		get
 		{
-			return 1024f * RatioScaleW;
+			return PixelPerfectMaxW * RatioScaleW;
 		}
 	}
 
@@ -121,7 +120,7 @@ public static class PlatformConfig
 	{
 		get
 		{
-			return 768f * RatioScaleH;
+			return PixelPerfectMaxH * RatioScaleH;
 		}
 	}
 
@@ -130,7 +129,7 @@ public static class PlatformConfig
 		get
 		{
 			// For example, ViewW 960 gives 1, and ViewH 640 gives (640-768)/-128 = 1.
-			return (ViewW - 1024f) / -64f;
+			return (ViewW - PixelPerfectMaxW) / -64f;
 		}
 	}
 
@@ -138,7 +137,7 @@ public static class PlatformConfig
 	{
 		get
 		{
-			return (ViewH - 768f) / -128f;
+			return (ViewH - PixelPerfectMaxH) / -128f;
 		}
 	}
 
@@ -163,9 +162,8 @@ public static class PlatformConfig
 	{
 		get
 		{
-			Platform currentPlatform = CurrentPlatform;
 			// Only a simulated iPhone yields 3:2.
-			if (currentPlatform == Platform.iPhone)
+			if (CurrentPlatform == Platform.iPhone)
 			{
 				return PlatformRatio._3_2;
 			}
@@ -193,8 +191,7 @@ public static class PlatformConfig
 	{
 		get
 		{
-			Platform currentPlatform = CurrentPlatform;
-			if (currentPlatform == Platform.iPhone)
+			if (CurrentPlatform == Platform.iPhone)
 			{
 				return true;
 			}
@@ -223,7 +220,7 @@ public static class PlatformConfig
 			{
 				return true;
 			}
-			return Screen.width == 1024 || Screen.height == 768;
+			return Screen.width == PixelPerfectMaxW || Screen.height == PixelPerfectMaxH;
 		}
 	}
 
