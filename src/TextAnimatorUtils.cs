@@ -19,8 +19,8 @@ public class TextAnimatorUtils
 	public const int InvisibleLabelCharCount = 25;
 
 	/// <summary>
-	/// The loop uses the literals 3 and 0.03 in place of these constants. That means 3 characters
-	/// per 0.03-second wait.
+	/// The loop types CharPerYield characters, then waits Delay seconds: 3 characters per
+	/// 0.03-second wait.
 	/// </summary>
 	private const float Delay = 0.03f;
 
@@ -57,16 +57,16 @@ public class TextAnimatorUtils
 	/// </summary>
 	private string SeekNextTagClosing(int indexCurrentString, string[] subStrings)
 	{
-		int num = 0;
-		while (indexCurrentString < subStrings.Length && (num != 0 || !subStrings[indexCurrentString].StartsWith("/") || !subStrings[indexCurrentString].Contains(">")))
+		int depth = 0;
+		while (indexCurrentString < subStrings.Length && (depth != 0 || !subStrings[indexCurrentString].StartsWith("/") || !subStrings[indexCurrentString].Contains(">")))
 		{
 			if (subStrings[indexCurrentString].StartsWith("/") && subStrings[indexCurrentString].Contains(">"))
 			{
-				num--;
+				depth--;
 			}
 			else if (subStrings[indexCurrentString].Contains(">"))
 			{
-				num++;
+				depth++;
 			}
 			indexCurrentString++;
 			while (indexCurrentString < subStrings.Length && string.IsNullOrEmpty(subStrings[indexCurrentString]))
@@ -101,7 +101,7 @@ public class TextAnimatorUtils
 		if (indexCurrentString != 0 && !subStrings[indexCurrentString].Contains(">"))
 		{
 			currentText = currentText.Insert(mCurrentPos, " ");
-			mLabel.text = currentText + "<color=#00000000></color>";
+			mLabel.text = currentText + InvisibleLabelOpen + InvisibleLabelClose;
 			mCurrentPos++;
 		}
 		return currentText;
@@ -126,7 +126,7 @@ public class TextAnimatorUtils
 		int indexCurrentString = 0;
 		int stringPosition = 0;
 		string followingTag = string.Empty;
-		mLabel.text = "<color=#00000000></color>";
+		mLabel.text = InvisibleLabelOpen + InvisibleLabelClose;
 		// For example, "a <b>bold</b>" gives "a", "", "b>bold" and "/b>".
 		string[] subStrings = toWrite.Split(' ', '<');
 		if (subStrings.Length != 0)
@@ -160,7 +160,7 @@ public class TextAnimatorUtils
 							stringPosition += currentTag.Length - 1;
 							followingTag = SeekNextTagClosing(indexCurrentString + 1, subStrings);
 							currentText = currentText.Insert(mCurrentPos, followingTag);
-							mLabel.text = currentText + "<color=#00000000>" + writtenString.Substring(stringPosition) + "</color>";
+							mLabel.text = currentText + InvisibleLabelOpen + writtenString.Substring(stringPosition) + InvisibleLabelClose;
 						}
 					}
 					while (stringPosition < writtenString.Length)
@@ -168,17 +168,17 @@ public class TextAnimatorUtils
 						// Inserted at mCurrentPos rather than appended, so text lands before the
 						// pending closing tag.
 						currentText = currentText.Insert(mCurrentPos, writtenString[stringPosition++].ToString());
-						mLabel.text = currentText + "<color=#00000000>" + writtenString.Substring(stringPosition) + "</color>";
+						mLabel.text = currentText + InvisibleLabelOpen + writtenString.Substring(stringPosition) + InvisibleLabelClose;
 						mCurrentPos++;
 						charOnThisYield++;
-						if (charOnThisYield >= 3)
+						if (charOnThisYield >= CharPerYield)
 						{
-							yield return new WaitForSeconds(0.03f);
+							yield return new WaitForSeconds(Delay);
 							// The fill is checked only after a wait, so up to 3 more characters
 							// are typed before the full text replaces them.
 							if (mDoFill)
 							{
-								mLabel.text = toWrite + "<color=#00000000></color>";
+								mLabel.text = toWrite + InvisibleLabelOpen + InvisibleLabelClose;
 								mIsPlaying = false;
 								yield break;
 							}
@@ -198,27 +198,27 @@ public class TextAnimatorUtils
 	/// </summary>
 	public static int GetCharacterLengthWithtoutBalise(string s)
 	{
-		int num = 0;
-		int num2 = 0;
-		bool flag = false;
-		for (; s.Length > num; num++)
+		int index = 0;
+		int count = 0;
+		bool insideTag = false;
+		for (; s.Length > index; index++)
 		{
-			if (!flag)
+			if (!insideTag)
 			{
-				if (s[num] != '<')
+				if (s[index] != '<')
 				{
-					num2++;
+					count++;
 				}
 				else
 				{
-					flag = true;
+					insideTag = true;
 				}
 			}
-			else if (s[num] == '>')
+			else if (s[index] == '>')
 			{
-				flag = false;
+				insideTag = false;
 			}
 		}
-		return num2;
+		return count;
 	}
 }
