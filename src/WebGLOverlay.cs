@@ -10,22 +10,22 @@ public class WebGLOverlay : PersistentSceneSingleton<WebGLOverlay>
 	{
 		// The object destroys itself on its first Start. Activate and Desactivate act only while
 		// an instance is registered.
-		Destroy(base.gameObject);
+		Destroy(gameObject);
 	}
 
 	public static void Activate()
 	{
-		if (SceneSingleton<WebGLOverlay>.HasInstance)
+		if (HasInstance)
 		{
-			SceneSingleton<WebGLOverlay>.Instance.mCanvas.enabled = true;
+			Instance.mCanvas.enabled = true;
 		}
 	}
 
 	public static void Desactivate()
 	{
-		if (SceneSingleton<WebGLOverlay>.HasInstance)
+		if (HasInstance)
 		{
-			SceneSingleton<WebGLOverlay>.Instance.mCanvas.enabled = false;
+			Instance.mCanvas.enabled = false;
 		}
 	}
 }
